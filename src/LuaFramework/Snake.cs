@@ -29,7 +29,7 @@ namespace LuaFramework {
             int table_length = table.Length;
 
             LuaTable point_before = null;
-            for ( int i = 0; i < table_length; i++ )
+            for ( int i = 1; i <= table_length; i++ )
             {
                 // The first point only seeds the pair; it produces no line.
                 if ( point_before == null )

@@ -80,7 +80,7 @@ namespace LuaFramework
             if (play)
             {
                 PlayerPrefs.SetInt(code, 1);
-                if (!can && lastBackPath != null)
+                if (!can && !string.IsNullOrEmpty(lastBackPath))
                 {
                     PlayBacksound(lastBackPath);
                 }

@@ -54,7 +54,7 @@ namespace LuaFramework
         }
         public static Single GetBigEndian(Single value)
         {
-            if (BitConverter.IsLittleEndian) return swapByteOrder(((Int32)value));
+            if (BitConverter.IsLittleEndian) return BitConverter.Int32BitsToSingle(swapByteOrder(BitConverter.SingleToInt32Bits(value)));
             else return value;
         }
 

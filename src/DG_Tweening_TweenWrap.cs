@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class DG_Tweening_TweenWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(DG.Tweening.Tween), typeof(System.Object));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_AnimationWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.Animation), typeof(UnityEngine.Behaviour));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_CapsuleColliderWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.CapsuleCollider), typeof(UnityEngine.Collider));
+		L.EndClass();
+	}
+}

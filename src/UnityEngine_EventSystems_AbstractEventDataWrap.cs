@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_EventSystems_AbstractEventDataWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.EventSystems.AbstractEventData), typeof(System.Object));
+		L.EndClass();
+	}
+}

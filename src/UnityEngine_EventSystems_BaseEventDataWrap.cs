@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_EventSystems_BaseEventDataWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.EventSystems.BaseEventData), typeof(UnityEngine.EventSystems.AbstractEventData));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_RectTransformWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.RectTransform), typeof(UnityEngine.Transform));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_RectWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.Rect), typeof(System.Object));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_SkinnedMeshRendererWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.SkinnedMeshRenderer), typeof(UnityEngine.Renderer));
+		L.EndClass();
+	}
+}
