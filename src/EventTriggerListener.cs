@@ -24,13 +24,9 @@ public class EventTriggerListener : EventTrigger {
     public DragDelegate onDrag;
     public DragDelegate onEndDrag;
     public CollisionDelegate onCollisionEnter;
-    public CollisionDelegate onCollisionExit;
     public Collision2DDelegate onCollisionEnter2D;
-    public Collision2DDelegate onCollisionExit2D;
     public ColliderDelegate onTriggerEnter;
-    public ColliderDelegate onTriggerExit;
     public Collider2DDelegate onTriggerEnter2D;
-    public Collider2DDelegate onTriggerExit2D;
 
     /// <summary>
     /// The object's listener, added on first use.
@@ -85,31 +81,15 @@ public class EventTriggerListener : EventTrigger {
         if (onCollisionEnter != null) onCollisionEnter(gameObject, collision);
     }
 
-    void OnCollisionExit(Collision collision) {
-        if (onCollisionExit != null) onCollisionExit(gameObject, collision);
-    }
-
     void OnCollisionEnter2D(Collision2D collision) {
         if (onCollisionEnter2D != null) onCollisionEnter2D(gameObject, collision);
-    }
-
-    void OnCollisionExit2D(Collision2D collision) {
-        if (onCollisionExit2D != null) onCollisionExit2D(gameObject, collision);
     }
 
     void OnTriggerEnter(Collider other) {
         if (onTriggerEnter != null) onTriggerEnter(gameObject, other);
     }
 
-    void OnTriggerExit(Collider other) {
-        if (onTriggerExit != null) onTriggerExit(gameObject, other);
-    }
-
     void OnTriggerEnter2D(Collider2D other) {
         if (onTriggerEnter2D != null) onTriggerEnter2D(gameObject, other);
-    }
-
-    void OnTriggerExit2D(Collider2D other) {
-        if (onTriggerExit2D != null) onTriggerExit2D(gameObject, other);
     }
 }

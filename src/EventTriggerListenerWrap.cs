@@ -30,13 +30,9 @@ public class EventTriggerListenerWrap
 		L.RegVar("onDrag", get_onDrag, set_onDrag);
 		L.RegVar("onEndDrag", get_onEndDrag, set_onEndDrag);
 		L.RegVar("onCollisionEnter", get_onCollisionEnter, set_onCollisionEnter);
-		L.RegVar("onCollisionExit", get_onCollisionExit, set_onCollisionExit);
 		L.RegVar("onCollisionEnter2D", get_onCollisionEnter2D, set_onCollisionEnter2D);
-		L.RegVar("onCollisionExit2D", get_onCollisionExit2D, set_onCollisionExit2D);
 		L.RegVar("onTriggerEnter", get_onTriggerEnter, set_onTriggerEnter);
-		L.RegVar("onTriggerExit", get_onTriggerExit, set_onTriggerExit);
 		L.RegVar("onTriggerEnter2D", get_onTriggerEnter2D, set_onTriggerEnter2D);
-		L.RegVar("onTriggerExit2D", get_onTriggerExit2D, set_onTriggerExit2D);
 		L.RegFunction("VoidDelegate", EventTriggerListener_VoidDelegate);
 		L.RegFunction("DragDelegate", EventTriggerListener_DragDelegate);
 		L.RegFunction("CollisionDelegate", EventTriggerListener_CollisionDelegate);
@@ -450,24 +446,6 @@ public class EventTriggerListenerWrap
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_onCollisionExit(IntPtr L)
-	{
-		object o = null;
-		try
-		{
-			o = ToLua.ToObject(L, 1);
-			EventTriggerListener obj = (EventTriggerListener)o;
-			EventTriggerListener.CollisionDelegate ret = obj.onCollisionExit;
-			ToLua.Push(L, ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			return LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index onCollisionExit on a nil value" : e.Message);
-		}
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int get_onCollisionEnter2D(IntPtr L)
 	{
 		object o = null;
@@ -482,24 +460,6 @@ public class EventTriggerListenerWrap
 		catch (Exception e)
 		{
 			return LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index onCollisionEnter2D on a nil value" : e.Message);
-		}
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_onCollisionExit2D(IntPtr L)
-	{
-		object o = null;
-		try
-		{
-			o = ToLua.ToObject(L, 1);
-			EventTriggerListener obj = (EventTriggerListener)o;
-			EventTriggerListener.Collision2DDelegate ret = obj.onCollisionExit2D;
-			ToLua.Push(L, ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			return LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index onCollisionExit2D on a nil value" : e.Message);
 		}
 	}
 
@@ -522,24 +482,6 @@ public class EventTriggerListenerWrap
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_onTriggerExit(IntPtr L)
-	{
-		object o = null;
-		try
-		{
-			o = ToLua.ToObject(L, 1);
-			EventTriggerListener obj = (EventTriggerListener)o;
-			EventTriggerListener.ColliderDelegate ret = obj.onTriggerExit;
-			ToLua.Push(L, ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			return LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index onTriggerExit on a nil value" : e.Message);
-		}
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int get_onTriggerEnter2D(IntPtr L)
 	{
 		object o = null;
@@ -554,24 +496,6 @@ public class EventTriggerListenerWrap
 		catch (Exception e)
 		{
 			return LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index onTriggerEnter2D on a nil value" : e.Message);
-		}
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_onTriggerExit2D(IntPtr L)
-	{
-		object o = null;
-		try
-		{
-			o = ToLua.ToObject(L, 1);
-			EventTriggerListener obj = (EventTriggerListener)o;
-			EventTriggerListener.Collider2DDelegate ret = obj.onTriggerExit2D;
-			ToLua.Push(L, ret);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			return LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index onTriggerExit2D on a nil value" : e.Message);
 		}
 	}
 
@@ -774,24 +698,6 @@ public class EventTriggerListenerWrap
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int set_onCollisionExit(IntPtr L)
-	{
-		object o = null;
-		try
-		{
-			o = ToLua.ToObject(L, 1);
-			EventTriggerListener obj = (EventTriggerListener)o;
-			EventTriggerListener.CollisionDelegate arg0 = LuaDLL.lua_type(L, 2) == LuaTypes.LUA_TFUNCTION ? (EventTriggerListener.CollisionDelegate)DelegateFactory.CreateDelegate(typeof(EventTriggerListener.CollisionDelegate), ToLua.ToLuaFunction(L, 2)) : (EventTriggerListener.CollisionDelegate)ToLua.CheckObject(L, 2, typeof(EventTriggerListener.CollisionDelegate));
-			obj.onCollisionExit = arg0;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			return LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index onCollisionExit on a nil value" : e.Message);
-		}
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int set_onCollisionEnter2D(IntPtr L)
 	{
 		object o = null;
@@ -806,24 +712,6 @@ public class EventTriggerListenerWrap
 		catch (Exception e)
 		{
 			return LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index onCollisionEnter2D on a nil value" : e.Message);
-		}
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int set_onCollisionExit2D(IntPtr L)
-	{
-		object o = null;
-		try
-		{
-			o = ToLua.ToObject(L, 1);
-			EventTriggerListener obj = (EventTriggerListener)o;
-			EventTriggerListener.Collision2DDelegate arg0 = LuaDLL.lua_type(L, 2) == LuaTypes.LUA_TFUNCTION ? (EventTriggerListener.Collision2DDelegate)DelegateFactory.CreateDelegate(typeof(EventTriggerListener.Collision2DDelegate), ToLua.ToLuaFunction(L, 2)) : (EventTriggerListener.Collision2DDelegate)ToLua.CheckObject(L, 2, typeof(EventTriggerListener.Collision2DDelegate));
-			obj.onCollisionExit2D = arg0;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			return LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index onCollisionExit2D on a nil value" : e.Message);
 		}
 	}
 
@@ -846,24 +734,6 @@ public class EventTriggerListenerWrap
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int set_onTriggerExit(IntPtr L)
-	{
-		object o = null;
-		try
-		{
-			o = ToLua.ToObject(L, 1);
-			EventTriggerListener obj = (EventTriggerListener)o;
-			EventTriggerListener.ColliderDelegate arg0 = LuaDLL.lua_type(L, 2) == LuaTypes.LUA_TFUNCTION ? (EventTriggerListener.ColliderDelegate)DelegateFactory.CreateDelegate(typeof(EventTriggerListener.ColliderDelegate), ToLua.ToLuaFunction(L, 2)) : (EventTriggerListener.ColliderDelegate)ToLua.CheckObject(L, 2, typeof(EventTriggerListener.ColliderDelegate));
-			obj.onTriggerExit = arg0;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			return LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index onTriggerExit on a nil value" : e.Message);
-		}
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int set_onTriggerEnter2D(IntPtr L)
 	{
 		object o = null;
@@ -878,24 +748,6 @@ public class EventTriggerListenerWrap
 		catch (Exception e)
 		{
 			return LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index onTriggerEnter2D on a nil value" : e.Message);
-		}
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int set_onTriggerExit2D(IntPtr L)
-	{
-		object o = null;
-		try
-		{
-			o = ToLua.ToObject(L, 1);
-			EventTriggerListener obj = (EventTriggerListener)o;
-			EventTriggerListener.Collider2DDelegate arg0 = LuaDLL.lua_type(L, 2) == LuaTypes.LUA_TFUNCTION ? (EventTriggerListener.Collider2DDelegate)DelegateFactory.CreateDelegate(typeof(EventTriggerListener.Collider2DDelegate), ToLua.ToLuaFunction(L, 2)) : (EventTriggerListener.Collider2DDelegate)ToLua.CheckObject(L, 2, typeof(EventTriggerListener.Collider2DDelegate));
-			obj.onTriggerExit2D = arg0;
-			return 0;
-		}
-		catch (Exception e)
-		{
-			return LuaDLL.toluaL_exception(L, e, o == null ? "attempt to index onTriggerExit2D on a nil value" : e.Message);
 		}
 	}
 

@@ -7,18 +7,9 @@ public class UnityEngine_AudioTypeWrap
 	{
 		L.BeginEnum(typeof(UnityEngine.AudioType));
 		L.RegVar("UNKNOWN", get_UNKNOWN, null);
-		L.RegVar("ACC", get_ACC, null);
-		L.RegVar("AIFF", get_AIFF, null);
-		L.RegVar("IT", get_IT, null);
-		L.RegVar("MOD", get_MOD, null);
 		L.RegVar("MPEG", get_MPEG, null);
 		L.RegVar("OGGVORBIS", get_OGGVORBIS, null);
-		L.RegVar("S3M", get_S3M, null);
 		L.RegVar("WAV", get_WAV, null);
-		L.RegVar("XM", get_XM, null);
-		L.RegVar("XMA", get_XMA, null);
-		L.RegVar("VAG", get_VAG, null);
-		L.RegVar("AUDIOQUEUE", get_AUDIOQUEUE, null);
 		L.RegFunction("IntToEnum", IntToEnum);
 		L.EndEnum();
 	}
@@ -27,34 +18,6 @@ public class UnityEngine_AudioTypeWrap
 	static int get_UNKNOWN(IntPtr L)
 	{
 		ToLua.Push(L, UnityEngine.AudioType.UNKNOWN);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_ACC(IntPtr L)
-	{
-		ToLua.Push(L, UnityEngine.AudioType.ACC);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_AIFF(IntPtr L)
-	{
-		ToLua.Push(L, UnityEngine.AudioType.AIFF);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_IT(IntPtr L)
-	{
-		ToLua.Push(L, UnityEngine.AudioType.IT);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_MOD(IntPtr L)
-	{
-		ToLua.Push(L, UnityEngine.AudioType.MOD);
 		return 1;
 	}
 
@@ -73,44 +36,9 @@ public class UnityEngine_AudioTypeWrap
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_S3M(IntPtr L)
-	{
-		ToLua.Push(L, UnityEngine.AudioType.S3M);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int get_WAV(IntPtr L)
 	{
 		ToLua.Push(L, UnityEngine.AudioType.WAV);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_XM(IntPtr L)
-	{
-		ToLua.Push(L, UnityEngine.AudioType.XM);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_XMA(IntPtr L)
-	{
-		ToLua.Push(L, UnityEngine.AudioType.XMA);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_VAG(IntPtr L)
-	{
-		ToLua.Push(L, UnityEngine.AudioType.VAG);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_AUDIOQUEUE(IntPtr L)
-	{
-		ToLua.Push(L, UnityEngine.AudioType.AUDIOQUEUE);
 		return 1;
 	}
 

@@ -7,12 +7,6 @@ public class UnityEngine_RigidbodyConstraintsWrap
 	{
 		L.BeginEnum(typeof(UnityEngine.RigidbodyConstraints));
 		L.RegVar("None", get_None, null);
-		L.RegVar("FreezePositionX", get_FreezePositionX, null);
-		L.RegVar("FreezePositionY", get_FreezePositionY, null);
-		L.RegVar("FreezePositionZ", get_FreezePositionZ, null);
-		L.RegVar("FreezeRotationX", get_FreezeRotationX, null);
-		L.RegVar("FreezeRotationY", get_FreezeRotationY, null);
-		L.RegVar("FreezeRotationZ", get_FreezeRotationZ, null);
 		L.RegVar("FreezePosition", get_FreezePosition, null);
 		L.RegVar("FreezeRotation", get_FreezeRotation, null);
 		L.RegVar("FreezeAll", get_FreezeAll, null);
@@ -24,48 +18,6 @@ public class UnityEngine_RigidbodyConstraintsWrap
 	static int get_None(IntPtr L)
 	{
 		ToLua.Push(L, UnityEngine.RigidbodyConstraints.None);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_FreezePositionX(IntPtr L)
-	{
-		ToLua.Push(L, UnityEngine.RigidbodyConstraints.FreezePositionX);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_FreezePositionY(IntPtr L)
-	{
-		ToLua.Push(L, UnityEngine.RigidbodyConstraints.FreezePositionY);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_FreezePositionZ(IntPtr L)
-	{
-		ToLua.Push(L, UnityEngine.RigidbodyConstraints.FreezePositionZ);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_FreezeRotationX(IntPtr L)
-	{
-		ToLua.Push(L, UnityEngine.RigidbodyConstraints.FreezeRotationX);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_FreezeRotationY(IntPtr L)
-	{
-		ToLua.Push(L, UnityEngine.RigidbodyConstraints.FreezeRotationY);
-		return 1;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int get_FreezeRotationZ(IntPtr L)
-	{
-		ToLua.Push(L, UnityEngine.RigidbodyConstraints.FreezeRotationZ);
 		return 1;
 	}
 

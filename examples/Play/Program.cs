@@ -13,7 +13,7 @@ class Play
         Application.persistentDataPath = Path.GetFullPath(args.Length > 0 ? args[0] : "play-data");
         float seconds = args.Length > 1 ? float.Parse(args[1]) : 0;
 
-        new GameObject("Canvas").AddComponent<RectTransform>();
+        new GameObject("Canvas").AddComponent<Canvas>();
         new GameObject("GuiCamera").tag = "GuiCamera";
         new GameObject("Main").AddComponent<LuaFramework.Main>();
 

@@ -11,7 +11,7 @@ namespace DG.Tweening
 	public enum LoopType { Restart, Yoyo, Incremental }
 	public enum PathMode { Ignore, Full3D, TopDown2D, Sidescroller2D }
 	public enum PathType { Linear, CatmullRom }
-	public enum Ease { Unset, Linear, InSine, OutSine, InOutSine, InQuad, OutQuad, InOutQuad, InCubic, OutCubic, InOutCubic, InBack, OutBack, InOutBack, InBounce, OutBounce, InOutBounce }
+	public enum Ease { Unset, Linear, InQuad, OutQuad, InOutQuad }
 }
 
 namespace DG.Tweening.Core

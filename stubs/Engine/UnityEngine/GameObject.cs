@@ -1,6 +1,5 @@
 // Stand-in for UnityEngine.GameObject: components, active flag, tags, Find, and the deep copy behind Instantiate.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 
@@ -183,7 +182,7 @@ namespace UnityEngine
             if (map.TryGetValue(v, out object done)) return done;
             Type t = v.GetType();
             string ns = t.Namespace ?? "";
-            if (v is Object || !t.IsArray && (!t.IsSerializable || ns.StartsWith("System") && !ns.StartsWith("System.Collections"))) return v;
+            if (v is Object || !t.IsArray && (!t.IsDefined(typeof(SerializableAttribute), false) || ns.StartsWith("System") && !ns.StartsWith("System.Collections"))) return v;
             if (v is Array a)
             {
                 Array copy = (Array)a.Clone();

@@ -43,26 +43,20 @@ namespace UnityEngine
             return c;
         }
 
-        public static Object Instantiate(Object original)
+        public static Object Instantiate(Object original) { return Instantiate(original, null); }
+
+        public static Object Instantiate(Object original, Transform parent)
         {
             if (!Alive(original)) throw new ArgumentException("The Object you want to instantiate is null.");
-            if (original is GameObject g) return g.CloneTree(null);
+            if (original is GameObject g) return g.CloneTree(parent);
             if (original is Component c)
             {
-                GameObject tree = c.gameObject.CloneTree(null);
+                GameObject tree = c.gameObject.CloneTree(parent);
                 return tree.components[c.gameObject.components.IndexOf(c)];
             }
             Object copy = original.Copy();
             copy.name = original.name + "(Clone)";
             return copy;
-        }
-
-        public static Object Instantiate(Object original, Transform parent)
-        {
-            Object o = Instantiate(original);
-            GameObject g = o as GameObject ?? (o as Component)?.gameObject;
-            if (g != null && parent != null) g.transform.SetParent(parent, false);
-            return o;
         }
 
         public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original); }
