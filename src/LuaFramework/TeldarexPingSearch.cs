@@ -53,18 +53,15 @@ namespace LuaFramework {
 						}
 						ping.DestroyPing ();
 					}
-					// An address with no finished ping adds no entry to resultAdd.
-					if (successCount > 0) {
-						int time = allTime / successCount;
-						resultAdd.Add (time);
-					}
+					// An address with no finished ping adds -1, which the search below passes over.
+					resultAdd.Add (successCount > 0 ? allTime / successCount : -1);
 				}
 				// If nothing answered, the callback gets index 0 and -1 ms.
 				int resultIndex = 0;
 				int resultMs = -1;
 				for (int i = 0; i < resultAdd.Count; i++) {
 					int ms = (int)resultAdd [i];
-					if (resultMs == -1 || resultMs > ms) {
+					if (ms != -1 && (resultMs == -1 || resultMs > ms)) {
 						resultMs = ms;
 						resultIndex = i;
 					}

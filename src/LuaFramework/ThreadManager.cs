@@ -81,6 +81,7 @@ namespace LuaFramework {
                         }
                     }
                 }
+                Debug.Log("ThreadManager: downloaded " + url);
                 Post(NotiConst.UPDATE_DOWNLOAD, path);
             } catch (Exception e) {
                 Debug.LogWarning("ThreadManager: download failed " + url + " " + e.Message);

@@ -159,12 +159,14 @@ namespace LuaInterface
 
         public static LuaFunction CheckLuaFunction(IntPtr L, int i)
         {
+            if (LuaState.K(L).Type(i) == LuaType.None) throw ArgError(L, i, "function");
             return Nil(L, i, LuaType.Function, "function") ? null : ToLuaFunction(L, i);
         }
 
         public static LuaTable CheckLuaTable(IntPtr L, int i)
         {
-            return Nil(L, i, LuaType.Table, "table") ? null : new LuaTable(LuaState.Get(L), LuaState.K(L), i);
+            if (LuaState.K(L).Type(i) != LuaType.Table) throw ArgError(L, i, "table");
+            return new LuaTable(LuaState.Get(L), LuaState.K(L), i);
         }
 
         public static string[] CheckStringArray(IntPtr L, int i)
