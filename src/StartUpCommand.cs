@@ -7,10 +7,8 @@ using LuaFramework;
 /// </summary>
 public class StartUpCommand : ControllerCommand {
     public override void Execute(IMessage message) {
-        GameObject gameMgr = GameObject.Find("GameManager");
-        if (gameMgr == null) gameMgr = new GameObject("GameManager");
         AppFacade facade = AppFacade.Instance;
-        facade.AddManager<LuaManager>(ManagerName.Lua);
+        GameObject gameMgr = facade.AddManager<LuaManager>(ManagerName.Lua).gameObject;
         facade.AddManager<ResourceManager>(ManagerName.Resource);
         facade.AddManager<ThreadManager>(ManagerName.Thread);
         facade.AddManager<TimerManager>(ManagerName.Timer);
