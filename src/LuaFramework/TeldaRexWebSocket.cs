@@ -149,6 +149,7 @@ namespace LuaFramework
         bool autoReconnect = false;//是否启动自动重连
         bool closeByUser = false;//是否是被用户执行关闭的,用来区分是不是断线离线
         bool isReconnecting = false;
+        float connectTime;//本次连接开始的时间
 
 
         //返回消息回调函数
@@ -183,6 +184,7 @@ namespace LuaFramework
             websocket.Closed += new System.EventHandler(websocket_Closed);
             websocket.MessageReceived += new System.EventHandler<MessageReceivedEventArgs>(websocket_MessageReceived);
             websocket.DataReceived += new System.EventHandler<DataReceivedEventArgs>(websocket_DataReceived);
+            connectTime = Time.time;
             websocket.Open();
         }
 
@@ -250,15 +252,18 @@ namespace LuaFramework
             // Cleared before Start so a failure of the new connection can request another
             // reconnect.
             isReconnecting = false;
-            websocket.Close();
-            websocket.Dispose();
+            WebSocket4Net.WebSocket oldSocket = websocket;
             Debug.Log("wesocket reconnect");
             Start();
+            // Closed after the new socket is in place, so the old one's events are ignored.
+            oldSocket.Close();
+            oldSocket.Dispose();
         }
         bool closeB = false;
         //连接断开执行
         private void websocket_Closed(object sender, System.EventArgs e)
         {
+            if (sender != websocket) return;
             closeB = true;
         }
 
@@ -267,6 +272,7 @@ namespace LuaFramework
         bool errorB = false;
         private void websocket_Error(object sender, SuperSocket.ClientEngine.ErrorEventArgs e)
         {
+            if (sender != websocket) return;
             Debug.Log("TeldaRexWebSocket  error " + e.Exception.Message + "  " + e.Exception.StackTrace);
             errorB = true;
 
@@ -304,6 +310,17 @@ namespace LuaFramework
                 {
                     onClose();
                 }
+                if (autoReconnect && !closeByUser)
+                {
+                    reConnect();
+                }
+            }
+
+            // SuperSocket.ClientEngine drops a connect that is refused at once (no Error or Closed
+            // follows), so an attempt still connecting after 3 s is tried again.
+            if (autoReconnect && !closeByUser && websocket.State == WebSocketState.Connecting && Time.time - connectTime > 3)
+            {
+                reConnect();
             }
 
 

@@ -513,6 +513,7 @@ namespace LuaFramework
             }
             if (Application.internetReachability == NetworkReachability.NotReachable || tryTimes >= 3)
             {
+                lastTime = 0;
                 TextUpdateError.SetActive(true);
                 enterGame();
                 yield break;
@@ -608,6 +609,7 @@ namespace LuaFramework
                             downLoadFiles = new TeldaRexDownLoadFiles();
                             downLoadFiles.downloadStatus += new TeldaRexDownLoadFiles.DownLoadStatus(downStatus);
                             downLoadFiles.BeginDownload(urlList, downLoadList, fileInfo);
+                            lastTime = Time.realtimeSinceStartup;
                         }
 
                     }

@@ -30,9 +30,9 @@ function T.Http(u, dead, f)
     h:httpGetData(u .. 'slow', function(s) R[5] = s end, 500)
 end
 function T.R() return R[1], R[2], R[3], R[4], R[5] end
-function T.Ws(url)
+function T.Ws(url, re)
     W = LuaFramework.LuaHelper.AddComponent(nil, 'TeldaRexWebSocket')
-    W:setServerAddress(url, false)
+    W:setServerAddress(url, re)
     W.onOpen = function() log('open') W:sendMessage(#L == 1 and 'hi' or 'again') end
     W.messageReceive = function(m) log(m) if m == 'echo:hi' then W:sendMessage('bye') end end
     W.onClose = function() log('close') end
@@ -40,6 +40,7 @@ function T.Ws(url)
 end
 function T.Send(s) W:sendMessage(s) end
 function T.Re() W:reConnect() end
+function T.Close() W:close() end
 ";
 
     static int Port() { using var l = new TcpListener(IPAddress.Loopback, 0); l.Start(); return ((IPEndPoint)l.LocalEndpoint).Port; }
@@ -163,22 +164,18 @@ function T.Re() W:reConnect() end
         Assert.Equal(new object[] { "", "" }, new[] { r[3], r[4] });
     }
 
-    // Open, echo and close on the main thread; sends before open dropped; the server's close; reConnect after a second; Destroy closes.
-    [Fact]
-    public void WebSocketFromLua()
+    // Accepts WebSocket clients once the gate opens and echoes "echo:" + each text; "bye" makes it close.
+    static HttpListener EchoServer(int port, Task gate, ConcurrentQueue<string> got)
     {
-        int port = Port();
-        using HttpListener http = new HttpListener();
+        HttpListener http = new HttpListener();
         http.Prefixes.Add("http://127.0.0.1:" + port + "/");
         http.Start();
-        TaskCompletionSource gate = new TaskCompletionSource();
-        ConcurrentQueue<string> got = new ConcurrentQueue<string>();
         Task.Run(async () =>
         {
             while (true)
             {
                 HttpListenerContext c = await http.GetContextAsync();
-                await gate.Task;
+                await gate;
                 _ = Task.Run(async () =>
                 {
                     WebSocket ws = (await c.AcceptWebSocketAsync(null)).WebSocket;
@@ -206,8 +203,19 @@ function T.Re() W:reConnect() end
                 });
             }
         });
+        return http;
+    }
+
+    // Open, echo and close on the main thread; sends before open dropped; the server's close; reConnect after a second; Destroy closes.
+    [Fact]
+    public void WebSocketFromLua()
+    {
+        int port = Port();
+        TaskCompletionSource gate = new TaskCompletionSource();
+        ConcurrentQueue<string> got = new ConcurrentQueue<string>();
+        using HttpListener http = EchoServer(port, gate.Task, got);
         Start();
-        Call("Ws", "ws://127.0.0.1:" + port + "/");
+        Call("Ws", "ws://127.0.0.1:" + port + "/", false);
         PlayerLoop.RunFrames(2);
         Call("Send", "early");
         gate.SetResult();
@@ -220,6 +228,28 @@ function T.Re() W:reConnect() end
         Assert.True(Time.time - t >= 1);
         UnityEngine.Object.Destroy(GameObject.Find("TeldaRexWebSocket"));
         Assert.True(PlayerLoop.RunUntil(() => got.Count == 4, 5));
+        Assert.Equal(new[] { "hi", "bye", "again", "closed" }, got.ToArray());
+    }
+
+    // With autoReconnect a dropped client tries each second while the server is away, opens again by itself and stays open; close() ends it.
+    [Fact]
+    public void WebSocketReconnectsAfterDrop()
+    {
+        int port = Port();
+        ConcurrentQueue<string> got = new ConcurrentQueue<string>();
+        HttpListener http = EchoServer(port, Task.CompletedTask, got);
+        Start();
+        Call("Ws", "ws://127.0.0.1:" + port + "/", true);
+        Assert.True(Until(s => s.Contains("close")));
+        http.Close();
+        Assert.True(Until(s => s.EndsWith("error,close,error,close")));
+        using HttpListener again = EchoServer(port, Task.CompletedTask, got);
+        Assert.True(Until(s => s.Contains("echo:again")));
+        PlayerLoop.RunUntil(() => false, 2.5f);
+        Assert.EndsWith("open,echo:again", Log());
+        Call("Close");
+        Assert.True(PlayerLoop.RunUntil(() => got.Count == 4, 5));
+        PlayerLoop.RunUntil(() => false, 1.5f);
         Assert.Equal(new[] { "hi", "bye", "again", "closed" }, got.ToArray());
     }
 }
