@@ -43,7 +43,6 @@ function T.Re() W:reConnect() end
 function T.Close() W:close() end
 ";
 
-    static int Port() { using var l = new TcpListener(IPAddress.Loopback, 0); l.Start(); return ((IPEndPoint)l.LocalEndpoint).Port; }
     static object[] Call(string f, params object[] a) => Util.CallMethod("T", f, a);
     static string Log() => (string)Call("Log")[0];
     static bool Until(Func<string, bool> f) => PlayerLoop.RunUntil(() => f(Log()), 8);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using System.Text.Json;
@@ -29,10 +28,7 @@ public class StartTests : TestEnv
     {
         Copy(Path.GetFullPath(Path.Combine(Here(), "../../../Assets")), Application.dataPath);
         Copy(Util.AppContentPath() + "lua", (upd = Path.Combine(Root, "upd")) + "/lua");
-        TcpListener t = new TcpListener(IPAddress.Loopback, 0);
-        t.Start();
-        port = ((IPEndPoint)t.LocalEndpoint).Port;
-        t.Stop();
+        port = Port();
         string ini = Util.AppContentPath() + "ini";
         File.WriteAllText(ini, File.ReadAllText(ini).Replace("127.0.0.1:8080", "127.0.0.1:" + port));
         http.Prefixes.Add("http://127.0.0.1:" + port + "/");

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using LuaFramework;
 using UnityEngine;
 using Xunit;
@@ -41,6 +43,9 @@ public abstract class TestEnv : IDisposable
         Directory.CreateDirectory(Path.GetDirectoryName(path));
         File.WriteAllText(path, text);
     }
+
+    /// <summary>A port on 127.0.0.1 that is free now.</summary>
+    protected static int Port() { using var l = new TcpListener(IPAddress.Loopback, 0); l.Start(); return ((IPEndPoint)l.LocalEndpoint).Port; }
 
     /// <summary>Starts Lua as GameManager does, with the given script as lua/Logic/Test.lua loaded.</summary>
     protected LuaManager StartLua(string script = "")
