@@ -76,6 +76,7 @@ namespace LuaFramework
                             int len = (int)fs.Length;
                             byte[] b = new byte[len];
                             fs.Read(b, 0, len);
+                            fs.Close();
                             Debug.Log("find file  size:" + len);
                             // The part's filename is only the file name, without the directory. A
                             // missing file leaves the field out of the form entirely.
@@ -106,6 +107,7 @@ namespace LuaFramework
                 {
                     Debug.Log("网络超时------------" + http.url);
                     http.luaFuc.Call("");
+                    www.Dispose();
                     yield break;
                 }
                 else

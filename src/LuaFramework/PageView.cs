@@ -102,7 +102,7 @@ namespace LuaFramework {
 					RectTransform cRectTransform=this.content.transform.GetChild(i).gameObject.GetComponent<RectTransform>();
 					float x=cRectTransform.anchoredPosition.x;
 					float distence=x-center;
-					if (oldDistence == 0) {
+					if (i == 0) {
 						resultIndex = i;
 						oldDistence = distence;
 						oldX=x;

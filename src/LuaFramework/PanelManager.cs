@@ -32,8 +32,8 @@ namespace LuaFramework
             string assetName = name + "Panel";
             GameObject go = ResManager.LoadAsset<GameObject>(name, assetName);
             // Nothing is created if the asset is missing or Parent already has a child called
-            // name.
-            if (Parent.FindChild(name) != null || go == null) return;
+            // assetName.
+            if (Parent.FindChild(assetName) != null || go == null) return;
             GameObject pan = GameObject.Instantiate(go) as GameObject;
             pan.name = assetName;
             pan.layer = LayerMask.NameToLayer("Default");

@@ -97,7 +97,7 @@ namespace LuaFramework {
             {
                 
 
-                double preLengthX = space * i - preLength;
+                double preLengthX = space * ( i + 1 ) - preLength;
 
                 // A fraction of the way from point1 toward point2, scaled by xRange and yRange. A
                 // zero-length line divides by zero.

@@ -81,6 +81,9 @@ public class TeldarexPing:MonoBehaviour{
 		}
 	}
 	void OnDestroy() {
+		if (ping != null) {
+			ping.DestroyPing ();
+		}
 		if (pingResult!=null) {
 			pingResult.Dispose ();
 		}

@@ -119,7 +119,7 @@ public class AssetTests : TestEnv
         Object.Destroy(g);
         PlayerLoop.RunFrame();
         Assert.Equal("AwakeFnStartOnDestroy", Util.CallMethod("T", "L")[0]);
-        new GameObject("Login").transform.SetParent(gui.transform);
+        LuaHelper.GetPanelManager().CreatePanel("Login");
         LuaHelper.GetPanelManager().CreatePanel("Login");
         Assert.Equal(1, gui.transform.childCount);
     }

@@ -45,8 +45,8 @@ public class CoreTests : TestEnv
                 #S.changePointListToLineList({p(0, 0)}), #v.points, v.last, v.points[1].x, v.points[3].y,
                 S.rectWithRect(2, 2, 0, 0, 1, 1, 3, 3), S.rectWithRect(0, 0, 2, 2, 2.5, 0, 4, 2), S.rectWithRect(0, 0, 2, 2, 0, 2.5, 2, 4)");
         Assert.Equal(new object[] { 2.0, 10.0, 6.0, 14.0, 1.0, 0.0, 3.0, 1.0 }, r[..8]);
-        Assert.Equal(-1.8, (double)r[8], 9);
-        Assert.Equal(4.0, (double)r[9], 9);
+        Assert.Equal(0.6, (double)r[8], 9);
+        Assert.Equal(7.2, (double)r[9], 9);
         Assert.Equal(new object[] { true, false, false }, r[10..]);
     }
 }

@@ -160,6 +160,7 @@ function T.Close() W:close() end
         Assert.Contains("name=f; filename=up.txt", f);
         Assert.Contains("file body", f);
         Assert.DoesNotContain("name=g", f);
+        new FileStream(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
         Assert.Equal(new object[] { "", "" }, new[] { r[3], r[4] });
     }
 
