@@ -61,6 +61,8 @@ public class Joy : MonoBehaviour {
     //Canvas的宽度和高度
     private float canvasWidth;
     private float canvasHeight;
+    //Canvas中心的世界坐标
+    private Vector3 canvasCentre;
 
 
     public OnClick onClick;
@@ -214,9 +216,9 @@ public class Joy : MonoBehaviour {
                     isUp = false;
                     if (dymic)
                     {
-                        // Moves the stick under the finger, converting screen pixels to canvas
-                        // coordinates.
-                        transform.position = changeMousePosition2UiPosition(pos);
+                        // Moves the stick under the finger, converting screen pixels to an offset
+                        // from the canvas centre.
+                        transform.position = changeMousePosition2UiPosition(pos) + canvasCentre;
                     }
                 }
         }
@@ -247,7 +249,7 @@ public class Joy : MonoBehaviour {
                             isUp = false;
                             if (dymic)
                             {
-                                transform.position = changeMousePosition2UiPosition(startPos);
+                                transform.position = changeMousePosition2UiPosition(startPos) + canvasCentre;
                             }
                         }
                        
@@ -348,12 +350,14 @@ public class Joy : MonoBehaviour {
 	/// (1,0,2).
 	/// </summary>
 	private void OnDrag1(GameObject go, Vector2 delta) {
+		Vector2 from = startPos;
 		if (!dymic) {
-			// In fixed mode the original circle position always replaces the recorded press point.
-			startPos = CircleOrigin;
+			// In fixed mode the drag is measured from the original circle position; the recorded
+			// press point is kept for the tap check and onClick.
+			from = CircleOrigin;
 		}
 
-		Vector3 start = new Vector3 (startPos.x, startPos.y, 0);
+		Vector3 start = new Vector3 (from.x, from.y, 0);
 
 		Vector2 dis = new Vector2 (start.x, start.y);
 		Vector3 nDelta = new Vector3 (delta.x, delta.y, 0);
@@ -406,6 +410,7 @@ public class Joy : MonoBehaviour {
             // Canvas size including its scale.
             canvasWidth = rect.rect.width*rect.localScale.x;
             canvasHeight = rect.rect.height * rect.localScale.y;
+            canvasCentre = rect.position;
 
             float currentScreenWidth = UnityEngine.Screen.width;
             float currentScreenHeight = UnityEngine.Screen.height;

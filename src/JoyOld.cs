@@ -66,9 +66,9 @@ public class JoyOld : MonoBehaviour {
         }
 
         List<RaycastResult> results = IPointerOverUI.Instance.getPointerOverUiObject(dx, dy);
-        // If the point lands on other UI, the whole update is skipped and the press state is left
-        // untouched.
-        if (results.Count == 0 || (results.Count > 0 && results[0].gameObject == circle) || (results.Count > 0 && results[0].gameObject == bg))
+        // If the point lands on other UI, the whole update is skipped, unless the stick is already
+        // pressed, so a drag that leaves the stick still moves and releases it.
+        if (!isUp || results.Count == 0 || (results.Count > 0 && results[0].gameObject == circle) || (results.Count > 0 && results[0].gameObject == bg))
         {
             if (touches.Length>0) {
                 Touch touch2 = touches[0];
@@ -148,13 +148,9 @@ public class JoyOld : MonoBehaviour {
 			circle.GetComponent<Image> ().color = new Color (1, 1, 1, 0);
 		}
 		mTrans.localPosition = Vector3.zero;
-        // Zero movement is reported on release only in fixed mode.
-        if (!dymic)
+        if (onMove != null)
         {
-            if (onMove != null)
-            {
-                onMove(Vector2.zero);
-            }
+            onMove(Vector2.zero);
         }
     }
 
@@ -168,16 +164,16 @@ public class JoyOld : MonoBehaviour {
 	}
 	
 	private void OnDrag1(GameObject go, Vector2 delta) {
+		Vector2 from = startPos;
 		if (!dymic) {
-			startPos = CircleOrigin;
+			from = CircleOrigin;
 		}
-		delta -=  startPos;
+		delta -=  from;
 
 		Vector3 nDelta = new Vector3 (delta.x, delta.y, 0);
 
-		// Distance is measured from Origin, the bg local position, while direction comes from the
-		// delta to startPos.
-		float disToOrigin = Vector3.Distance (nDelta, Origin);
+		// Distance and direction both come from the delta to the start point.
+		float disToOrigin = nDelta.magnitude;
 		float r = bg.GetComponent<RectTransform> ().rect.width / 2;
 		if (disToOrigin == 0) {
 			return;

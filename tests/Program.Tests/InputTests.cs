@@ -54,6 +54,10 @@ public class InputTests : TestEnv
         Mouse(150, 150, false);
         Assert.Equal("move0,0,0 up touch150 move0,0,0 click150 move0,0,0 up", Util.CallMethod("T", "Get")[0]);
         Assert.Equal(Vector3.zero, joy.circle.transform.localPosition);
+        Mouse(200, 150, true);
+        Mouse(200, 150, true);
+        Mouse(200, 150, false);
+        Assert.Equal("touch200 move0,-1,1 drag0 move0,0,0 click200 move0,0,0 up", Util.CallMethod("T", "Get")[0]);
     }
 
     [Fact]
@@ -92,6 +96,10 @@ public class InputTests : TestEnv
         Mouse(50, 50, true);
         Mouse(50, 50, false);
         Assert.Equal(new[] { "touch50", "move0", "click", "move0", "up" }, log);
+        joy.dymic = true;
+        joy.transform.SetParent(new GameObject("Canvas").AddComponent<Canvas>().transform);
+        Mouse(300, 100, true);
+        Assert.Equal(new Vector3(300, 100, 0), joy.transform.position);
     }
 
     [Fact]
@@ -108,6 +116,22 @@ public class InputTests : TestEnv
         Mouse(150, 150, true);
         Mouse(150, 150, false);
         Assert.Equal(new[] { "0,1", "0,0", "0,0", "click150", "0,0" }, log);
+        log.Clear();
+        Mouse(200, 150, true);
+        Mouse(200, 150, true);
+        Mouse(200, 150, false);
+        GameObject canvas = new GameObject("UI");
+        canvas.AddComponent<Canvas>();
+        canvas.AddComponent<GraphicRaycaster>();
+        Ui("button", canvas).transform.position = new Vector3(200, 50, 0);
+        Mouse(200, 250, true);
+        Mouse(200, 300, true);
+        Mouse(200, 50, false);
+        joy.dymic = true;
+        Mouse(300, 300, true);
+        Mouse(300, 400, true);
+        Mouse(300, 400, false);
+        Assert.Equal(new[] { "0,-1", "0,0", "click200", "0,0", "0,1", "0,0", "0,1", "0,0" }, log);
     }
 
     [Fact]
