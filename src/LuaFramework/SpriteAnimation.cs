@@ -17,6 +17,8 @@ namespace LuaFramework {
 		int times=0;
 		SpriteRenderer render;
 		int fps;
+		Coroutine running;
+		Sprite shown;
 	
 		void Awake ()
 		{
@@ -37,6 +39,8 @@ namespace LuaFramework {
 				return;
 			}
 			render = this.GetComponent<SpriteRenderer> ();
+			stop ();
+			textures.Clear ();
 			for (int i = 1; i <100; i++) {
 				String texturePath = string.Format (param_path + "{0:D4}.png", i);
 				Texture2D t2d = TeldaRexUtils.getTexture2DByName (texturePath);
@@ -45,16 +49,16 @@ namespace LuaFramework {
 						Debug.Log ("playAnimaTion "+param_path+" null");
 						return;
 					}
-					StopCoroutine (AnimationUpdate ());
-					StartCoroutine (AnimationUpdate ());
-					return;
+					break;
 				}
 				textures.Add (t2d);
 			}
-			return;
+			running = StartCoroutine (AnimationUpdate ());
 		}
 		public void stop(){
-			StopCoroutine (AnimationUpdate ());
+			if (running != null) {
+				StopCoroutine (running);
+			}
 		}
 		IEnumerator AnimationUpdate()
 		{
@@ -75,6 +79,11 @@ namespace LuaFramework {
 				Vector2 pivot = new Vector2(0.5f, 0.5f);
 				Sprite sp = Sprite.Create(t, new Rect(0, 0, t.width, t.height), pivot);
 				render.sprite=sp;
+				// The sprite made for the previous frame is no longer shown.
+				if (shown != null) {
+					Destroy (shown);
+				}
+				shown = sp;
 				// Each frame is held for 1/fps seconds, e.g. 0.04 s at 25 fps.
 				yield return new WaitForSeconds(1f/fps);
 				index++;

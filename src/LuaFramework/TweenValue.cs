@@ -45,6 +45,8 @@ namespace LuaFramework {
 			this.lastValue3 = value3;
 			this.time = time;
 			this.callBack=fuc;
+			// The clock starts again on the next Update.
+			startTime = default(DateTime);
 			isOver = false;
 		}
 		/// <summary>
@@ -83,23 +85,25 @@ namespace LuaFramework {
 				if (callBack != null) {
 					callBack.Call (endValue1, endValue2, endValue3, valueStep1,valueStep2,valueStep3);
 				}
+				if (onChange != null) {
+					onChange (endValue1, endValue2, endValue3, valueStep1,valueStep2,valueStep3);
+				}
 				isOver = true;
 			} else {
 				float nowValue1 = 0;
 				float nowValue2 = 0;
 				float nowValue3 = 0;
-				// nowTime becomes a fraction of the duration, from 0 to 1.
-				nowTime /= this.time;
 				if (a == 0) {
-					// The value is the change so far rather than start plus change: going from 10
-					// to 110, a quarter of the way reports 25.
-					nowValue1 = (endValue1 - value1) * nowTime;
-					nowValue2 = (endValue2 - value2) * nowTime;
-					nowValue3 = (endValue3 - value3) * nowTime;
+					// Start plus the change so far: going from 10 to 110, a quarter of the way
+					// reports 35.
+					nowValue1 = value1 + (endValue1 - value1) * nowTime / this.time;
+					nowValue2 = value2 + (endValue2 - value2) * nowTime / this.time;
+					nowValue3 = value3 + (endValue3 - value3) * nowTime / this.time;
 				} else {
-					nowValue1 = v1 * nowTime + a * nowTime * nowTime / 2 - value1;
-					nowValue2 = v2 * nowTime + a * nowTime * nowTime / 2 - value2;
-					nowValue3 = v3 * nowTime + a * nowTime * nowTime / 2 - value3;
+					// start + v*t + a*t²/2, with t in seconds as setA solved v.
+					nowValue1 = value1 + v1 * nowTime + a * nowTime * nowTime / 2;
+					nowValue2 = value2 + v2 * nowTime + a * nowTime * nowTime / 2;
+					nowValue3 = value3 + v3 * nowTime + a * nowTime * nowTime / 2;
 				}
 				// Steps are differences from the previous report, and lastValue begins at the
 				// start value.
@@ -117,7 +121,7 @@ namespace LuaFramework {
 				}
 			}
 		}
-		void onDestory(){
+		void OnDestroy(){
 			if (callBack != null) {
 				callBack.Dispose ();
 			}

@@ -166,13 +166,30 @@ public class AssetTests : TestEnv
         go.SetActive(true);
         List<int> seen = new List<int>();
         List<float> at = new List<float>();
+        List<Sprite> made = new List<Sprite>();
         Sprite last = null;
-        PlayerLoop.RunUntil(() =>
+        for (int run = 0; run < 2; run++)
         {
-            if (sr.sprite != last) { seen.Add((last = sr.sprite).texture.width); at.Add(Time.realtimeSinceStartup); }
-            return at.Count >= 6 && Time.realtimeSinceStartup - at[5] > 0.15f;
-        }, 3);
-        Assert.Equal(new[] { 1, 2, 3, 1, 2, 3 }, seen);
-        Assert.InRange(at[5] - at[0], 0.2f, 0.45f);
+            seen.Clear(); at.Clear();
+            PlayerLoop.RunUntil(() =>
+            {
+                if (sr.sprite != last) { made.Add(last = sr.sprite); seen.Add(last.texture.width); at.Add(Time.realtimeSinceStartup); }
+                return at.Count >= 6 && Time.realtimeSinceStartup - at[5] > 0.15f;
+            }, 3);
+            Assert.Equal(new[] { 1, 2, 3, 1, 2, 3 }, seen);
+            Assert.InRange(at[5] - at[0], 0.2f, 0.45f);
+            // Only the sprite on show is still alive.
+            Assert.All(made.GetRange(0, made.Count - 1), s => Assert.True(s == null));
+            // Playing again, twice over, starts one fresh run of the same frames.
+            an.playAnimaTion(); an.playAnimaTion();
+        }
+        for (int i = 1; i < 100; i++) Res($"anim/all{i:D4}.png", Png(i + 100, 1));
+        an.param_path = "anim/all";
+        an.playAnimaTion();
+        Assert.Equal(101, sr.sprite.texture.width);
+        an.stop();
+        last = sr.sprite;
+        PlayerLoop.RunUntil(() => false, 0.15f);
+        Assert.Same(last, sr.sprite);
     }
 }

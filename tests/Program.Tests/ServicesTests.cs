@@ -13,20 +13,26 @@ public class ServicesTests : TestEnv
     [Fact]
     public void TweenReportsValuesAndStepsToLuaUntilTheEnd()
     {
-        StartLua(@"T = {} local n, sum, ch, last, ends = 0, 0, 0
+        StartLua(@"T = {} local n, sum, ch, last, ends, bad = 0, 0, 0
             local tw = LuaFramework.LuaHelper.AddComponent(nil, 'TweenValue')
-            tw:StartTween(0, 0, 0, 10, 20, 30, 0.1, function(a, b, c, d, e, f)
-                n = n + 1 sum = sum + e last = string.format('%g %g %g', a, b, c) end)
+            local function go(v) n, sum = 0, 0 tw:StartTween(v, 0, 0, 10, 20, 30, 0.1, function(a, b, c, d, e, f)
+                n = n + 1 sum = sum + e last = string.format('%g %g %g', a, b, c) bad = bad or a < v or d < 0 end) end
+            go(0)
             local ta = LuaFramework.LuaHelper.AddComponent(nil, 'TweenValue')
-            ta:StartTween(0, 0, 0, 5, 5, 5, 0.1, function(a) ends = a end)
+            ta:StartTween(1, 1, 1, 5, 5, 5, 0.1, function(a, b, c, d) ends = a bad = bad or a > 5 or d < 0 end)
             ta:setA(3)
-            ta.onChange = ta.onChange + function() ch = ch + 1 end
+            ta.onChange = ta.onChange + function(a, b, c, d) ch = ch + d end
             function T.Over() return tw.isOver and ta.isOver end
-            function T.Get() return last, string.format('%g', sum), n > 2, ends, ch > 0, n end");
+            function T.Again() go(5) end
+            function T.Get() return last, string.format('%g', sum), n > 2, ends, string.format('%g', ch), bad, n end");
         Assert.True(PlayerLoop.RunUntil(() => (bool)T("Over")[0], 2));
         object[] r = T("Get");
         PlayerLoop.RunFrames(3);
-        Assert.Equal(new object[] { "10 20 30", "20", true, 5.0, true, r[5] }, T("Get"));
+        Assert.Equal(new object[] { "10 20 30", "20", true, 5.0, "4", false, r[6] }, T("Get"));
+        // Tweening again from a start of 5 runs its full time, rising from 5.
+        T("Again");
+        Assert.True(PlayerLoop.RunUntil(() => (bool)T("Over")[0], 2));
+        Assert.Equal(new object[] { "10 20 30", "20", true, 5.0, "4", false }, T("Get")[..6]);
     }
 
     [Fact]
