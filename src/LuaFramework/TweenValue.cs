@@ -47,6 +47,8 @@ namespace LuaFramework {
 			this.callBack=fuc;
 			// The clock starts again on the next Update.
 			startTime = default(DateTime);
+			// A new tween is linear until setA solves v for it.
+			a = 0;
 			isOver = false;
 		}
 		/// <summary>

@@ -23,16 +23,16 @@ public class ServicesTests : TestEnv
             ta:setA(3)
             ta.onChange = ta.onChange + function(a, b, c, d) ch = ch + d end
             function T.Over() return tw.isOver and ta.isOver end
-            function T.Again() go(5) end
+            function T.Again() go(5) ta:StartTween(5, 5, 5, 1, 1, 1, 0.1, function(a, b, c, d) ends = a bad = bad or a > 5 or d > 0 end) end
             function T.Get() return last, string.format('%g', sum), n > 2, ends, string.format('%g', ch), bad, n end");
         Assert.True(PlayerLoop.RunUntil(() => (bool)T("Over")[0], 2));
         object[] r = T("Get");
         PlayerLoop.RunFrames(3);
         Assert.Equal(new object[] { "10 20 30", "20", true, 5.0, "4", false, r[6] }, T("Get"));
-        // Tweening again from a start of 5 runs its full time, rising from 5.
+        // Tweening again from a start of 5 runs its full time, rising from 5; without setA it is linear.
         T("Again");
         Assert.True(PlayerLoop.RunUntil(() => (bool)T("Over")[0], 2));
-        Assert.Equal(new object[] { "10 20 30", "20", true, 5.0, "4", false }, T("Get")[..6]);
+        Assert.Equal(new object[] { "10 20 30", "20", true, 1.0, "0", false }, T("Get")[..6]);
     }
 
     [Fact]
