@@ -21,7 +21,7 @@ namespace LuaFramework
 
         /// <summary>
         /// Static, so it is shared by all instances. Every LoadAssetBundle request is recorded
-        /// here, and only clearAllLoadedName empties it.
+        /// here, and only clearAllLoadedName (also run by Initialize) empties it.
         /// </summary>
         private static List<string> loadedName = new List<string>();
 
@@ -32,12 +32,15 @@ namespace LuaFramework
         }
 
         /// <summary>
-        /// Resets the bundle cache. If the manifest bundle file is absent, it returns with manifest
-        /// null, and later loads log an error and skip dependencies.
+        /// Unloads and resets the bundle cache. If the manifest bundle file is absent, it returns
+        /// with manifest null, and later loads log an error and skip dependencies.
         /// </summary>
         public void Initialize()
         {
             string assetPath = "";
+            // Unload(false) keeps assets already loaded from the dropped bundles; all load again.
+            if (bundles != null) foreach (AssetBundle ab in bundles.Values) if (ab != null) ab.Unload(false);
+            clearAllLoadedName();
             bundles = new Dictionary<string, AssetBundle>();
 
             assetPath = Util.DataPath + "StreamingAssets";
@@ -263,6 +266,8 @@ namespace LuaFramework
         void OnDestroy()
         {
             if (shared != null) shared.Unload(true);
+            if (assetbundle != null) assetbundle.Unload(true);
+            if (bundles != null) foreach (AssetBundle ab in bundles.Values) if (ab != null) ab.Unload(false);
             if (manifest != null) manifest = null;
             Debug.Log("~ResourceManager was destroy!");
         }

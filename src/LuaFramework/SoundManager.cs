@@ -125,8 +125,9 @@ namespace LuaFramework
             if (clip == null)
             {
                 Debug.Log("play sound " + name + " null ");
+                return;
             }
-            // A null clip is only logged and is still passed on.
+            // A null clip is only logged, not played.
             Play(clip, position);
         }
 

@@ -215,7 +215,7 @@ namespace LuaFramework
 
             if (node != null)
             {
-                gameItemsCache[name] = obj;
+                gameItemsCache[name] = node;
                 return node;
             }
             return null;

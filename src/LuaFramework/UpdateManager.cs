@@ -498,6 +498,7 @@ namespace LuaFramework
             {
                 downLoadFiles.removeListener();
             }
+            lastTime = 0;   // the dropped batch's stall clock stops; a new batch starts it again
             tryTimes++;
             showTop("正在检查资源更新");
             string dataPath = Util.DataPath;
@@ -542,6 +543,7 @@ namespace LuaFramework
                     ArrayList urlList = new ArrayList();
                     ArrayList fileInfo = new ArrayList();
                     JSONObject obj = new JSONObject(www.text, -2, false, false);
+                    www.Dispose();
                     string timeStr = obj["timeStr"].str;
                     obj = obj["md5List"];
                     if (obj == null)
@@ -624,6 +626,7 @@ namespace LuaFramework
             }
             else
             {
+                www.Dispose();
                 Debug.Log("获取热更新文件列表失败");
                 enterGame();
                 yield break;

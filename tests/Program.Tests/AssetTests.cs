@@ -44,9 +44,11 @@ public class AssetTests : TestEnv
         ResourceManager rm = Rm();
         Assert.NotNull(rm.LoadAsset<GameObject>("Login", "loginpanel"));
         Assert.Equal(new[] { "login.unity3d" }, rm.bundles.Keys);
+        AssetBundle first = rm.bundles["login.unity3d"];
         Assert.Contains(Logs, l => l.Contains("Please initialize"));
         Zip("StreamingAssets", "AssetBundleManifest", "login.unity3d|common.unity3d\ncommon.unity3d|skin.hd\nskin.hd||hd");
         rm.Initialize();
+        Assert.True(first == null); // a second Initialize unloads the bundles it drops
         object[] r = Lua(@"local rm = LuaFramework.LuaHelper.GetResManager()
             rm:LoadPrefab('LOGIN', {'LoginPanel', 'nothing', 'icon'}, function(a) R = a end)
             rm:LoadPrefab('Login', {'LoginPanel'}, nil)

@@ -21,6 +21,7 @@ public class StartTests : TestEnv
     readonly string upd;
     readonly int port;
     GameObject ui, err;
+    System.Action stall;
 
     static string Here([CallerFilePath] string f = "") => f;
 
@@ -44,6 +45,7 @@ public class StartTests : TestEnv
             try { c = await http.GetContextAsync(); } catch (Exception) { return; }
             string p = c.Request.Url.AbsolutePath;
             lock (gets) gets.Add(p);
+            if (stall != null && p.Contains("downFile")) { stall(); continue; }
             byte[] b = p.EndsWith("getMd5List") ? JsonSerializer.SerializeToUtf8Bytes(new
             {
                 timeStr = "1",
@@ -141,6 +143,18 @@ public class StartTests : TestEnv
         Assert.True(Play());
         Assert.True(err.activeSelf);
         Assert.Equal(3, Logs.Count(l => l.Contains("LoadUpdate")));
+    }
+
+    [Fact] // a stalled download is checked again after 10 s; a check that finds nothing to update enters the game once
+    public void StalledDownloadRetriesAndEntersGameOnce()
+    {
+        Extracted();
+        string game = upd + "/lua/Logic/Game.lua", old = File.ReadAllText(game);
+        File.AppendAllText(game, "-- changed\n");
+        stall = () => File.WriteAllText(game, old);
+        Assert.True(Play(15));
+        Assert.False(PlayerLoop.RunUntil(() => { lock (Logs) return Logs.Count(l => l.Contains("Game.OnInitOK")) > 1; }, 12));
+        Assert.Equal(2, Logs.Count(l => l.Contains("LoadUpdate")));
     }
 
     [Fact] // teldarex: the debug panel shows the saved fields; btnStart saves them, sets URLs and modes, updates
