@@ -15,6 +15,15 @@ public class InputTests : TestEnv
         return go;
     }
 
+    /// <summary>A button on a canvas of its own, at the given position: UI other than the stick.</summary>
+    static void OtherButton(float x, float y)
+    {
+        GameObject canvas = new GameObject("UI");
+        canvas.AddComponent<Canvas>();
+        canvas.AddComponent<GraphicRaycaster>();
+        Ui("button", canvas).transform.position = new Vector3(x, y, 0);
+    }
+
     static T Stick<T>() where T : MonoBehaviour
     {
         GameObject root = new GameObject("joy");
@@ -81,10 +90,7 @@ public class InputTests : TestEnv
         Input.SetTouches();
         Assert.Equal(new[] { "touch120", "move2", "move0", "up", "touch110", "move0", "click", "move0", "up" }, log);
         log.Clear();
-        GameObject canvas = new GameObject("UI");
-        canvas.AddComponent<Canvas>();
-        canvas.AddComponent<GraphicRaycaster>();
-        Ui("button", canvas).transform.position = new Vector3(150, 150, 0);
+        OtherButton(150, 150);
         Mouse(150, 150, true);
         Mouse(150, 150, false);
         Touch(5, 150, 150, TouchPhase.Began);
@@ -120,10 +126,7 @@ public class InputTests : TestEnv
         Mouse(200, 150, true);
         Mouse(200, 150, true);
         Mouse(200, 150, false);
-        GameObject canvas = new GameObject("UI");
-        canvas.AddComponent<Canvas>();
-        canvas.AddComponent<GraphicRaycaster>();
-        Ui("button", canvas).transform.position = new Vector3(200, 50, 0);
+        OtherButton(200, 50);
         Mouse(200, 250, true);
         Mouse(200, 300, true);
         Mouse(200, 50, false);
