@@ -45,7 +45,7 @@ function T.Close() W:close() end
 
     static object[] Call(string f, params object[] a) => Util.CallMethod("T", f, a);
     static string Log() => (string)Call("Log")[0];
-    static bool Until(Func<string, bool> f) => PlayerLoop.RunUntil(() => f(Log()), 8);
+    static bool Until(Func<string, bool> f, float seconds = 8) => PlayerLoop.RunUntil(() => f(Log()), seconds);
 
     void Start()
     {
@@ -242,9 +242,10 @@ function T.Close() W:close() end
         Call("Ws", "ws://127.0.0.1:" + port + "/", true);
         Assert.True(Until(s => s.Contains("close")));
         http.Close();
-        Assert.True(Until(s => s.EndsWith("error,close,error,close")));
+        // A connect that the socket library drops unreported is tried again after 3 s, so these waits are longer.
+        Assert.True(Until(s => s.EndsWith("error,close,error,close"), 20));
         using HttpListener again = EchoServer(port, Task.CompletedTask, got);
-        Assert.True(Until(s => s.Contains("echo:again")));
+        Assert.True(Until(s => s.Contains("echo:again"), 20));
         PlayerLoop.RunUntil(() => false, 2.5f);
         Assert.EndsWith("open,echo:again", Log());
         Call("Close");
