@@ -9,7 +9,6 @@ public class SocketCommand : ControllerCommand {
         // Body must be a KeyValuePair<int, object>, and its key and value are passed to Lua's
         // Network.OnSocket.
         KeyValuePair<int, object> data = (KeyValuePair<int, object>)obj;
-		int type = (int)data.Key;
         LuaFramework.Util.CallMethod("Network", "OnSocket",data.Key, data.Value);
     }
 }

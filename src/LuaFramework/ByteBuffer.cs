@@ -171,8 +171,7 @@ namespace LuaFramework
         }
         public string ReadString(int len)
         {
-            byte[] bytes = new byte[len];
-            bytes = reader.ReadBytes(len);
+            byte[] bytes = reader.ReadBytes(len);
             return Encoding.UTF8.GetString(bytes);
         }
 
@@ -187,8 +186,7 @@ namespace LuaFramework
         public string ReadString()
         {
             ushort len = ReadShort();
-            byte[] bytes = new byte[len];
-            bytes = reader.ReadBytes(len);
+            byte[] bytes = reader.ReadBytes(len);
 
             return Encoding.UTF8.GetString(bytes);
         }

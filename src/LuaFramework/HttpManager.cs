@@ -36,7 +36,7 @@ namespace LuaFramework
         public void httpPostData(String url, LuaTable table, LuaFunction callBack, int timeOut)
         {
             Dictionary<string, string> data = new Dictionary<string, string>();
-            LuaDictTable map = table.ToDictTable() as LuaDictTable;
+            LuaDictTable map = table.ToDictTable();
             IEnumerator<DictionaryEntry> iterator = map.GetEnumerator();
             while (iterator.MoveNext())
             {

@@ -34,7 +34,7 @@ namespace LuaFramework
             // Nothing is created if the asset is missing or Parent already has a child called
             // assetName.
             if (Parent.FindChild(assetName) != null || go == null) return;
-            GameObject pan = GameObject.Instantiate(go) as GameObject;
+            GameObject pan = GameObject.Instantiate(go);
             pan.name = assetName;
             pan.layer = LayerMask.NameToLayer("Default");
             pan.transform.SetParent(Parent);

@@ -28,7 +28,7 @@ namespace LuaFramework {
         public static GameObject CreatePerfabOnlyResources(string path) {
             GameObject prefab = Resources.Load<GameObject>(path.Replace(".prefab", string.Empty));
             if (prefab == null) return null;
-            GameObject go = Instantiate(prefab) as GameObject;
+            GameObject go = Instantiate(prefab);
             go.name = prefab.name;
             return go;
         }
