@@ -10,12 +10,6 @@ namespace LuaFramework {
 
         protected static bool initialize = false;
 
-        void Awake() {
-            int width = Screen.height;
-            int height = Screen.width;
-        }
-
-
         /// <summary>
         /// 初始化游戏管理器
         /// </summary>
@@ -25,8 +19,7 @@ namespace LuaFramework {
             DontDestroyOnLoad(gameObject);  //防止销毁自己
             OnResourceInited();
 
-            // -1 is SleepTimeout.NeverSleep, so the screen stays on.
-            Screen.sleepTimeout = -1;
+            Screen.sleepTimeout = SleepTimeout.NeverSleep;
             Application.targetFrameRate = 60;
         }
 
@@ -110,11 +103,8 @@ namespace LuaFramework {
             }
         }
 
-        /// <summary>
-        /// .NET ticks are 100 ns, so 10,000 ticks make one millisecond.
-        /// </summary>
         public static long TickToMilliSec(long tick) {
-            return tick / 10000;
+            return tick / System.TimeSpan.TicksPerMillisecond;
         }
         #endregion
     }
