@@ -27,8 +27,8 @@ namespace LuaFramework
 			}
 			else
 			{
-				Vector2 v2_pivot = new Vector2(0.5f, 0.5f); //多加一个图的轴点
-				sprite = Sprite.Create(texture, new Rect(0, 0, texture.width, texture.height), v2_pivot); //texture转sprite
+				Vector2 pivot = new Vector2(0.5f, 0.5f); //多加一个图的轴点
+				sprite = Sprite.Create(texture, new Rect(0, 0, texture.width, texture.height), pivot); //texture转sprite
 				gameItemsCache[texture] = sprite;
 				return sprite;
 			}
@@ -42,12 +42,8 @@ namespace LuaFramework
         static public Sprite getSpriteByName(string name)
         {
 
-            string assetPath = "LuaFramework/Teldarex/" + name;
-            string fullUrl = Application.dataPath + "/" + assetPath;
+            string key = name + "sprite";
 
-            string key = (name + "sprite");
-
-            Texture2D texture = null;
             Sprite sprite = null;
 
             if (gameItemsCache.ContainsKey(key))
@@ -82,9 +78,6 @@ namespace LuaFramework
         /// </summary>
         static public Texture2D getTexture2DByName(string name)
         {
-            string assetPath = "LuaFramework/Teldarex/" + name;
-            string fullUrl = Application.dataPath + "/" + assetPath;
-
             if (gameItemsCache.ContainsKey(name))
             {
                 return (Texture2D)gameItemsCache[name];
@@ -119,9 +112,6 @@ namespace LuaFramework
         /// </summary>
         static public Texture getTextureByName(string name)
         {
-            string assetPath = "LuaFramework/Teldarex/" + name;
-            string fullUrl = Application.dataPath + "/" + assetPath;
-
             if (gameItemsCache.ContainsKey(name))
             {
                 return (Texture)gameItemsCache[name];
@@ -154,12 +144,6 @@ namespace LuaFramework
         /// </summary>
         static public GameObject getPrefabByName(string name, bool canResources = false)
         {
-            string assetPath = "LuaFramework/Teldarex/" + name;
-            string fullUrl = Application.dataPath + "/" + assetPath;
-            if (System.IO.File.Exists(fullUrl))
-            {
-            }
-
             if (gameItemsCache.ContainsKey(name))
             {
                 return (GameObject)gameItemsCache[name];
@@ -191,16 +175,6 @@ namespace LuaFramework
         /// </summary>
         static public Spine.Unity.SkeletonDataAsset getSkeletonDataByName(string name)
         {
-            string assetPath = "LuaFramework/Teldarex/" + name;
-            string fullUrl = Application.dataPath + "/" + assetPath;
-            if (System.IO.File.Exists(fullUrl))
-            {
-            }
-
-            if (gameItemsCache.ContainsKey(name))
-            {
-            }
-
             Spine.Unity.SkeletonDataAsset obj = null;
             if (!AppConst.MustBundleMode)
             {
@@ -228,14 +202,11 @@ namespace LuaFramework
         /// </summary>
         static public AudioClip getAudioClipByName(string name)
         {
-            string assetPath = "LuaFramework/Teldarex/" + name;
-            string fullUrl = Application.dataPath + "/" + assetPath;
-
             AudioClip obj = null;
             if (!AppConst.MustBundleMode)
             {
-                int v3_index = name.IndexOf(".");
-                name = name.Substring(0, v3_index);
+                int dotIndex = name.IndexOf(".");
+                name = name.Substring(0, dotIndex);
                 obj = Resources.Load(name, typeof(AudioClip)) as AudioClip;
                 return obj;
             }
@@ -252,8 +223,8 @@ namespace LuaFramework
             if (!AppConst.MustBundleMode)
             {
                 // Same rule as for audio: without a dot, IndexOf returns -1 and Substring throws.
-                int v3_index = name.IndexOf(".");
-                name = name.Substring(0, v3_index);
+                int dotIndex = name.IndexOf(".");
+                name = name.Substring(0, dotIndex);
                 material = Resources.Load(name, typeof(Material)) as Material;
                 return material;
             }
