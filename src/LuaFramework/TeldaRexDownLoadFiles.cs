@@ -32,14 +32,6 @@ namespace LuaFramework
         long currentFileSize;//当前下载过的文件大小
 
         private ArrayList files;
-        private static Dictionary<string, int> cg;
-        /// <summary>
-        /// 线程下载出错
-        /// </summary>
-        /// <param name="file"></param>
-        void OnUpdateFailed(string file) {
-            string msg = "更新失败!>" + file;
-        }
 
 
  
@@ -70,10 +62,9 @@ namespace LuaFramework
                 // Appending string.Empty turns a null file entry into an empty string; backslashes
                 // are then converted to forward slashes.
                 object[] param = new object[2] { url[i], files[i] + string.Empty };
-                string Path = param[1].ToString().Replace("\\", "/");
-                param[1] = Path;
+                param[1] = param[1].ToString().Replace("\\", "/");
                 ThreadEvent data = new ThreadEvent();
-                data.Key = "UpdateDownload";
+                data.Key = NotiConst.UPDATE_DOWNLOAD;
                 data.evParams.AddRange(param);
 
                 //线程批量下载
@@ -89,9 +80,9 @@ namespace LuaFramework
         {
             switch (data.evName)
             {
-                case "UpdateExtract":
+                case NotiConst.UPDATE_EXTRACT:
                     break;
-                case "UpdateDownload":
+                case NotiConst.UPDATE_DOWNLOAD:
                     {
                         if (downloadStatus != null)
                         {
@@ -104,12 +95,11 @@ namespace LuaFramework
 
                     }
                     break;
-                case "UpdateProgress":
+                case NotiConst.UPDATE_PROGRESS:
                     {
                         // The payload is the path and a byte count. The count is added to the
                         // total, so it has to be an increment rather than a running total.
                         object[] param = (object[])data.evParam;
-                        string path = (string)param[0];
                         long length = (long)param[1];
                         this.currentFileSize += length;
                         if (downloadStatus != null)
