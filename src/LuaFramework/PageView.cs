@@ -96,21 +96,18 @@ namespace LuaFramework {
 				float center=-cX+oneWidth/2;
 				int count=this.content.transform.childCount;//后去计算出最接近children 的index
 				int resultIndex=0;
-				float oldDistence=0;
-				float oldX=0;
+				float oldDistance=0;
 				for (int i = 0; i < count; i++) {
 					RectTransform cRectTransform=this.content.transform.GetChild(i).gameObject.GetComponent<RectTransform>();
 					float x=cRectTransform.anchoredPosition.x;
-					float distence=x-center;
+					float distance=x-center;
 					if (i == 0) {
 						resultIndex = i;
-						oldDistence = distence;
-						oldX=x;
+						oldDistance = distance;
 					} else {
-						if (Math.Abs(distence) < Math.Abs(oldDistence)) {
+						if (Math.Abs(distance) < Math.Abs(oldDistance)) {
 							resultIndex = i;
-							oldDistence = distence;
-							oldX=x;
+							oldDistance = distance;
 						}
 					}
 				}
@@ -149,11 +146,11 @@ namespace LuaFramework {
 			float center=-cX+oneWidth/2;
 			RectTransform target=this.content.transform.GetChild(index).gameObject.GetComponent<RectTransform>();
 			float tX=target.anchoredPosition.x;
-			float distence=tX-center;
+			float distance=tX-center;
 			movePos = new Vector2();
 			// This is the shift that puts the target page's centre under the view's centre; Update
 			// applies it over several frames.
-			movePos.x = -distence;
+			movePos.x = -distance;
 		}
 	}
 }

@@ -14,10 +14,9 @@ namespace LuaFramework {
 		/// </summary>
 		public void StartPing(string[] address,int pingTimes,int waitTime){
 			for (int i = 0; i < address.Length; i++) {
-				string Address = (string)address.GetValue (i);
 				ArrayList pings = new ArrayList ();
 				for(int j=0;j<pingTimes;j++){
-					Ping ping = new Ping (Address);
+					Ping ping = new Ping (address[i]);
 					pings.Add (ping);
 				}
 				allPingList.Add (pings);
