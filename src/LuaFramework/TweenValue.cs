@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using LuaInterface;
-using LuaFramework;
 
 
 namespace LuaFramework {
@@ -74,10 +73,10 @@ namespace LuaFramework {
 			if (startTime.Year == 1) {
 				startTime = DateTime.Now;
 			}
-			TimeSpan time = DateTime.Now - startTime;
+			TimeSpan elapsed = DateTime.Now - startTime;
 			// Elapsed seconds come from the wall clock, so Time.timeScale does not affect the
 			// tween.
-			float nowTime = (float)(time.TotalMilliseconds * 0.001);
+			float nowTime = (float)(elapsed.TotalMilliseconds * 0.001);
 			if (nowTime >= this.time) {//结束
 				// The last report always delivers the exact end values, with steps that close the
 				// gap from the previous report.
