@@ -85,28 +85,28 @@ namespace LuaFramework
                 Debug.Log("updateManager  " + eException.Message);
             }
             TeldaRexBehaviour.RemoveAllGameObject();
-            GameObject perfab = TeldaRexBehaviour.CreatePerfabOnlyResources("update/update.prefab");
-            if (perfab != null)
+            GameObject prefab = TeldaRexBehaviour.CreatePerfabOnlyResources("update/update.prefab");
+            if (prefab != null)
             {
-                perfab.transform.SetParent(GameObject.Find("Canvas").transform, false);
-                GameObject child = TeldaRexBehaviour.FindChild(perfab, "TextTop");
+                prefab.transform.SetParent(GameObject.Find("Canvas").transform, false);
+                GameObject child = TeldaRexBehaviour.FindChild(prefab, "TextTop");
                 if (child != null)
                 {
                     textTop = child.GetComponent<Text>();
                 }
 
-                child = TeldaRexBehaviour.FindChild(perfab, "TextBottom");
+                child = TeldaRexBehaviour.FindChild(prefab, "TextBottom");
                 if (child != null)
                 {
                     textBottom = child.GetComponent<Text>();
                 }
 
-                child = TeldaRexBehaviour.FindChild(perfab, "Slider");
+                child = TeldaRexBehaviour.FindChild(prefab, "Slider");
                 if (child != null)
                 {
                     slider = child.GetComponent<Slider>();
                 }
-                child = TeldaRexBehaviour.FindChild(perfab, "TextTip");
+                child = TeldaRexBehaviour.FindChild(prefab, "TextTip");
                 if (child != null)
                 {
                     textTip = child.GetComponent<Text>();
@@ -114,29 +114,29 @@ namespace LuaFramework
                 slider.maxValue = 100;
                 slider.minValue = 0;
             }
-            if (perfab == null)
+            if (prefab == null)
             {
                 StartCoroutine(startEnterGameWaitSeconds());
                 return;
             }
-            GameObject debug = TeldaRexBehaviour.FindChild(perfab, "debug");
+            GameObject debug = TeldaRexBehaviour.FindChild(prefab, "debug");
             if (debug != null)
             {
                 debug.SetActive(false);
             }
-            TextUpdateError = TeldaRexBehaviour.FindChild(perfab, "TextUpdateError");
+            TextUpdateError = TeldaRexBehaviour.FindChild(prefab, "TextUpdateError");
             TextUpdateError.SetActive(false);
 
             Debug.Log(Util.DataPath);
             if (File.Exists(Util.DataPath + "teldarex"))
             {
-                debug = TeldaRexBehaviour.FindChild(perfab, "debug");
+                debug = TeldaRexBehaviour.FindChild(prefab, "debug");
                 if (debug != null)
                 {
                     debug.SetActive(true);
                 }
                 textTop.text = "等待输入热更新地址";
-                GameObject defebugUpdate = TeldaRexBehaviour.FindChild(debug, "btnStart");
+                GameObject btnStart = TeldaRexBehaviour.FindChild(debug, "btnStart");
                 InputField InputFieldGameId = TeldaRexBehaviour.FindChild(debug, "InputFieldGameId").GetComponent<InputField>();
                 InputField InputFieldIp = TeldaRexBehaviour.FindChild(debug, "InputFieldIp").GetComponent<InputField>();
                 InputField InputFieldGameServer = TeldaRexBehaviour.FindChild(debug, "InputFieldGameServer").GetComponent<InputField>();
@@ -160,13 +160,13 @@ namespace LuaFramework
                 }
                 Toggle tLuaByte = TeldaRexBehaviour.FindChild(debug, "ToggleLuaByte").GetComponent<Toggle>();
                 Toggle tBundle = TeldaRexBehaviour.FindChild(debug, "ToggleLuaBundle").GetComponent<Toggle>();
-                EventTriggerListener.Get(defebugUpdate).onClick = delegate (GameObject value)
+                EventTriggerListener.Get(btnStart).onClick = delegate (GameObject value)
                 {
-                    string key1 = InputFieldIp.text;
-                    string key2 = InputFieldGameId.text;
+                    string updateIp = InputFieldIp.text;
+                    string updateGameId = InputFieldGameId.text;
                     gameServer = InputFieldGameServer.text;
-                    PlayerPrefs.SetString("InputFieldGameId", key2);
-                    PlayerPrefs.SetString("InputFieldIp", key1);
+                    PlayerPrefs.SetString("InputFieldGameId", updateGameId);
+                    PlayerPrefs.SetString("InputFieldIp", updateIp);
                     PlayerPrefs.SetString("InputFieldGameServer", gameServer);
                     if (toggleBundle.isOn)
                     {
@@ -205,8 +205,8 @@ namespace LuaFramework
 
                     serverAddress = gameServer;
 
-                    AppConst.FileListUrl = "http://" + key1 + "/update/getMd5List?gameId=" + key2 + "&time=" + GetTimeStamp();
-                    AppConst.DownFileUrl = "http://" + key1 + "/update/downFile/-_-" + key2 + "-_-";
+                    AppConst.FileListUrl = "http://" + updateIp + "/update/getMd5List?gameId=" + updateGameId + "&time=" + GetTimeStamp();
+                    AppConst.DownFileUrl = "http://" + updateIp + "/update/downFile/-_-" + updateGameId + "-_-";
 
                     CheckExtractResource();
                 };
@@ -217,7 +217,6 @@ namespace LuaFramework
                 string initFile = Util.AppContentPath() + "ini";
                 if (Application.platform == RuntimePlatform.Android)
                 {
-                    initFile = Util.AppContentPath() + "ini";
                     WWW re = new WWW(initFile);
                     while (!re.isDone)
                     {
@@ -274,9 +273,9 @@ namespace LuaFramework
                     AppConst.FileListUrl = ip + "/update/getMd5List?gameId=" + gameId + "&time=" + GetTimeStamp();
                     AppConst.DownFileUrl = ip + "/update/downFile/-_-" + gameId + "-_-";
                 }
-                if (perfab != null)
+                if (prefab != null)
                 {
-                    debug = TeldaRexBehaviour.FindChild(perfab, "debug");
+                    debug = TeldaRexBehaviour.FindChild(prefab, "debug");
                     if (debug != null)
                     {
                         debug.SetActive(false);
@@ -359,11 +358,11 @@ namespace LuaFramework
             }
             else
             {
-                bool exit = File.Exists(infile);
+                bool exists = File.Exists(infile);
                 FileStream fs = new FileInfo(outfile).Create();
                 fs.Close();
 
-                if (exit)
+                if (exists)
                     File.Copy(infile, outfile, true);
             }
             yield return  new  WaitForEndOfFrame();
@@ -504,8 +503,6 @@ namespace LuaFramework
             string dataPath = Util.DataPath;
             string url = AppConst.FileListUrl;
 
-            string message = string.Empty;
-
             Debug.LogWarning("LoadUpdate---->>>" + url);
 
             if (!Directory.Exists(dataPath))
@@ -559,26 +556,26 @@ namespace LuaFramework
                             string filePath = item["filePath"].str;
                             string md5Str = item["md5Value"].str;
                             filePath = filePath.Replace("\\\\", "\\");
-                            string filePath1 = filePath.Replace("\\", "/");
-                            if (!IsInsideFolder(dataPath, filePath1))
+                            string slashPath = filePath.Replace("\\", "/");
+                            if (!IsInsideFolder(dataPath, slashPath))
                             {
                                 Debug.LogWarning("忽略无效的文件路径:" + filePath);
                                 continue;
                             }
                             string fileSize = item["fileSize"].str;
-                            string fileSize1 = null;
-                            string md5Str1 = null;
+                            string localSize = null;
+                            string localMd5 = null;
                             if (dict.ContainsKey(filePath))
                             {
-                                fileSize1 = dict[filePath][0];
-                                md5Str1 = dict[filePath][1];
+                                localSize = dict[filePath][0];
+                                localMd5 = dict[filePath][1];
                             }
-                            if (dict.ContainsKey(filePath1))
+                            if (dict.ContainsKey(slashPath))
                             {
-                                fileSize1 = dict[filePath1][0];
-                                md5Str1 = dict[filePath1][1];
+                                localSize = dict[slashPath][0];
+                                localMd5 = dict[slashPath][1];
                             }
-                            if (fileSize1 == null)
+                            if (localSize == null)
                             {
                                 downLoadList.Add(dataPath + filePath);
                                 urlList.Add(AppConst.DownFileUrl + filePath.Replace("\\", "/") + "-_-" + md5Str + ".png");
@@ -587,7 +584,7 @@ namespace LuaFramework
                             else
                             {
                               
-                                if (!fileSize.Equals(fileSize1) || !md5Str.Equals(md5Str1))
+                                if (!fileSize.Equals(localSize) || !md5Str.Equals(localMd5))
                                 {
                                     
                                     downLoadList.Add(dataPath + filePath);
@@ -652,15 +649,15 @@ namespace LuaFramework
         Dictionary<string, string[]> getAllLocalFileMap(string folderPath)
         {
             Dictionary<string, string[]> resultMap = new Dictionary<string, string[]>();
-            ArrayList listOne = GetAllFilesInDir(folderPath);
-            for (int i = 0; i < listOne.Count; i++)
+            ArrayList localFiles = GetAllFilesInDir(folderPath);
+            for (int i = 0; i < localFiles.Count; i++)
             {
-                long fileSize = new FileInfo((string)listOne[i]).Length;
-                string key = ((string)listOne[i]).Replace(folderPath, string.Empty);
+                long fileSize = new FileInfo((string)localFiles[i]).Length;
+                string key = ((string)localFiles[i]).Replace(folderPath, string.Empty);
                 resultMap[key] = new string[2];
                 resultMap[key][0] = fileSize + string.Empty;
-                string md5Str = Util.md5file((string)listOne[i]);
-                Debug.Log((string)listOne[i] + "----" + md5Str);
+                string md5Str = Util.md5file((string)localFiles[i]);
+                Debug.Log((string)localFiles[i] + "----" + md5Str);
                 resultMap[key][1] = md5Str;
             }
             return resultMap;
