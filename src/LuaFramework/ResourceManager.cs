@@ -37,13 +37,12 @@ namespace LuaFramework
         /// </summary>
         public void Initialize()
         {
-            string assetPath = "";
             // Unload(false) keeps assets already loaded from the dropped bundles; all load again.
             if (bundles != null) foreach (AssetBundle ab in bundles.Values) if (ab != null) ab.Unload(false);
             clearAllLoadedName();
             bundles = new Dictionary<string, AssetBundle>();
 
-            assetPath = Util.DataPath + "StreamingAssets";
+            string assetPath = Util.DataPath + "StreamingAssets";
             if (!File.Exists(assetPath))
             {
                 return;
@@ -109,13 +108,13 @@ namespace LuaFramework
             // Bundle and asset names are both lowercased, so callers may pass any case.
             abname = abname.ToLower();
 
-            AssetBundle assetbundle = LoadAssetBundle(abname);
-            if (assetbundle == null)
+            AssetBundle bundle = LoadAssetBundle(abname);
+            if (bundle == null)
             {
                 return null;
             }
 
-            T prefab = assetbundle.LoadAsset<T>(assetname.ToLower());
+            T prefab = bundle.LoadAsset<T>(assetname.ToLower());
 
             return prefab;
         }
@@ -173,13 +172,12 @@ namespace LuaFramework
                 if (!bundles.ContainsKey(abname))
                 {
 
-                    byte[] stream = null;
                     string uri = Util.DataPath + abname;
                     Debug.LogWarning("LoadFile::>> " + uri);
                     // Dependencies load before this bundle. Any exception, such as a missing file,
                     // is swallowed and the method returns null.
                     LoadDependencies(abname);
-                    stream = File.ReadAllBytes(uri);
+                    byte[] stream = File.ReadAllBytes(uri);
                     bundle = AssetBundle.LoadFromMemory(stream); //关联数据的素材绑定
                     bundles.Add(abname, bundle);
                 }
@@ -268,7 +266,7 @@ namespace LuaFramework
             if (shared != null) shared.Unload(true);
             if (assetbundle != null) assetbundle.Unload(true);
             if (bundles != null) foreach (AssetBundle ab in bundles.Values) if (ab != null) ab.Unload(false);
-            if (manifest != null) manifest = null;
+            manifest = null;
             Debug.Log("~ResourceManager was destroy!");
         }
     }

@@ -67,8 +67,8 @@ namespace LuaFramework
             string code = "Fighters_BackSound";
             // Defaults to 1, so music is on until the key is written. Only a stored 1 counts as
             // on.
-            int highScore = PlayerPrefs.GetInt(code, 1);
-            return highScore == 1;
+            int setting = PlayerPrefs.GetInt(code, 1);
+            return setting == 1;
         }
 
         public void SetCanPlayBackSound(bool play)
@@ -127,7 +127,6 @@ namespace LuaFramework
                 Debug.Log("play sound " + name + " null ");
                 return;
             }
-            // A null clip is only logged, not played.
             Play(clip, position);
         }
 
@@ -151,8 +150,8 @@ namespace LuaFramework
         public bool CanPlaySoundEffect()
         {
             string code = "Fighters_SoundEffect";
-            int highScore = PlayerPrefs.GetInt(code, 1);
-            return highScore == 1;
+            int setting = PlayerPrefs.GetInt(code, 1);
+            return setting == 1;
         }
 
         public void SetCanPlayEffect(bool play)
