@@ -42,7 +42,7 @@ public class Joy : MonoBehaviour {
     /// </summary>
     public bool setFix=false;
 
-    private bool havaDrag;
+    private bool haveDrag;
     private bool pointCanUse;
     private bool touchEnd;
     public Vector2 startPos;
@@ -206,7 +206,7 @@ public class Joy : MonoBehaviour {
                     // the tap callback on release.
                     if (!pos.Equals(startPos))
                     {
-                        havaDrag = true;
+                        haveDrag = true;
                     }
                 }
                 else
@@ -235,16 +235,16 @@ public class Joy : MonoBehaviour {
                     {
                         if (!isUp)
                         {
-                            OnDrag1(circle, (Vector2)UnityEngine.Input.mousePosition);
+                            OnDrag1(circle, UnityEngine.Input.mousePosition);
                             Vector2 mousePoint= new Vector2(UnityEngine.Input.mousePosition.x, UnityEngine.Input.mousePosition.y);
                             if (!mousePoint.Equals(startPos))
                             {
-                                havaDrag = true;
+                                haveDrag = true;
                             }
                         }
                         else
                         {
-                            startPos = (Vector2)UnityEngine.Input.mousePosition;
+                            startPos = UnityEngine.Input.mousePosition;
                             onDown();
                             isUp = false;
                             if (dymic)
@@ -259,7 +259,7 @@ public class Joy : MonoBehaviour {
                         // On release, a press with no drag counts as a tap (OnDragOut). Then onUp
                         // fires once and the flags reset for the next press.
                         startPoint = -1;
-                        if (!isUp && !havaDrag)
+                        if (!isUp && !haveDrag)
                         {
                             OnDragOut(null);
                         }
@@ -268,14 +268,14 @@ public class Joy : MonoBehaviour {
                             Debug.Log("onUp  " + gameObject.name);
                             onUp();
                         }
-                        havaDrag = false;
+                        haveDrag = false;
                         isUp = true;
                     }
                 }
                 else
                 {
                     startPoint = -1;
-                    if (!isUp && !havaDrag)
+                    if (!isUp && !haveDrag)
                     {
                         OnDragOut(null);
                     }
@@ -284,7 +284,7 @@ public class Joy : MonoBehaviour {
                         Debug.Log("onUp  " + gameObject.name);
                         onUp();
                     }
-                    havaDrag = false;
+                    haveDrag = false;
                     isUp = true;
                 }
             }
@@ -293,7 +293,7 @@ public class Joy : MonoBehaviour {
                 // Touches are present but the owning finger ended, or none was usable, so release
                 // as on the mouse path.
                 startPoint = -1;
-                if (!isUp && !havaDrag)
+                if (!isUp && !haveDrag)
                 {
                     OnDragOut(null);
                 }
@@ -302,7 +302,7 @@ public class Joy : MonoBehaviour {
                     Debug.Log("onUp  " + gameObject.name);
                     onUp();
                 }
-                havaDrag = false;
+                haveDrag = false;
                 isUp = true;
             }
            
@@ -359,14 +359,11 @@ public class Joy : MonoBehaviour {
 
 		Vector3 start = new Vector3 (from.x, from.y, 0);
 
-		Vector2 dis = new Vector2 (start.x, start.y);
 		Vector3 nDelta = new Vector3 (delta.x, delta.y, 0);
 		Vector3 lastDelta = new Vector3 (delta.x, delta.y, 0);
-		delta.x = nDelta.x;
-		delta.y = nDelta.y;
 
         //鼠标相对于中心点距离
-        delta -= dis;
+        delta -= from;
 		float disToOrigin = Vector3.Distance (nDelta, start);
 		float r = bg.GetComponent<RectTransform> ().rect.width / 2;
 		// With the pointer exactly on the centre, direction is undefined, so nothing is moved or
