@@ -511,7 +511,6 @@ namespace LuaFramework
             }
             if (Application.internetReachability == NetworkReachability.NotReachable || tryTimes >= 3)
             {
-                lastTime = 0;
                 TextUpdateError.SetActive(true);
                 enterGame();
                 yield break;
