@@ -38,7 +38,7 @@ namespace LuaFramework
         public void Initialize()
         {
             // Unload(false) keeps assets already loaded from the dropped bundles; all load again.
-            if (bundles != null) foreach (AssetBundle ab in bundles.Values) if (ab != null) ab.Unload(false);
+            UnloadBundles();
             clearAllLoadedName();
             bundles = new Dictionary<string, AssetBundle>();
 
@@ -261,11 +261,23 @@ namespace LuaFramework
             }
         }
 
+        /// <summary>
+        /// Unloads every cached bundle, keeping the assets already loaded from them.
+        /// </summary>
+        private void UnloadBundles()
+        {
+            if (bundles == null) return;
+            foreach (AssetBundle ab in bundles.Values)
+            {
+                if (ab != null) ab.Unload(false);
+            }
+        }
+
         void OnDestroy()
         {
             if (shared != null) shared.Unload(true);
             if (assetbundle != null) assetbundle.Unload(true);
-            if (bundles != null) foreach (AssetBundle ab in bundles.Values) if (ab != null) ab.Unload(false);
+            UnloadBundles();
             manifest = null;
             Debug.Log("~ResourceManager was destroy!");
         }
