@@ -61,8 +61,7 @@ namespace LuaFramework
             {
                 // Appending string.Empty turns a null file entry into an empty string; backslashes
                 // are then converted to forward slashes.
-                object[] param = new object[2] { url[i], files[i] + string.Empty };
-                param[1] = param[1].ToString().Replace("\\", "/");
+                object[] param = new object[2] { url[i], (files[i] + string.Empty).Replace("\\", "/") };
                 ThreadEvent data = new ThreadEvent();
                 data.Key = NotiConst.UPDATE_DOWNLOAD;
                 data.evParams.AddRange(param);
